@@ -6,8 +6,6 @@ namespace JS8_1010p
 {
     public partial class Form1 : Form
     {
-        private string XXX;
-
         internal virtual TextBox TextBox1 { get; set; }
 
         internal virtual TextBox RX_TextBox1 { get; set; }

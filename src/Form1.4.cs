@@ -1,6 +1,5 @@
 namespace JS8_1010p
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : global::System.Windows.Forms.Form
     {
         void Text_RX_GET()

@@ -1,5 +1,4 @@
 using JS8_1010p.My;
-using JS8_1010p.My.Resources;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
