@@ -20,6 +20,17 @@ namespace JS8_1010p.Tests
         public static readonly string Cfg = Path.Combine(Application.StartupPath, "JS8_1010p.cfg");
         public static readonly string Backup = Path.Combine(Application.StartupPath, "JS8_1010p_VerXXxxxxxx.cfg");
 
+        /// <summary>ALL.TXT as the form sees it: LocalApplicationData points at a folder of the tests.</summary>
+        public static readonly string AllTxt;
+
+        static FormDriver()
+        {
+            var local = Path.Combine(Path.GetTempPath(), "JS8_1010p.Tests");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", local);
+            Directory.CreateDirectory(Path.Combine(local, "JS8Call"));
+            AllTxt = Path.Combine(local, "JS8Call", "ALL.TXT");
+        }
+
         public readonly Form1 Form = new Form1();
 
         /// <summary>Number of message boxes answered so far.</summary>
