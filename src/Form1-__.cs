@@ -789,7 +789,7 @@ namespace JS8_1010p
 				TextBox5.AppendText(BBB);
 				TextBox5.Refresh();
 			}
-			else if (YYY == "##")
+			else if (YYY == "#")
 			{
 				BBB = "##";
 				TextBox5.AppendText(BBB);

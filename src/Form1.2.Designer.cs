@@ -7,7 +7,7 @@ namespace JS8_1010p
             TextBox5.Clear();
             Button1.Enabled = false;
             var textToProcess = TX_TextBox1.Text + "&";
-            var replacedText = textToProcess.Replace(Microsoft.VisualBasic.Constants.vbCrLf, "#");
+            var replacedText = textToProcess.Replace(Microsoft.VisualBasic.Constants.vbCrLf, "#").Replace(Microsoft.VisualBasic.Constants.vbLf, "#");
             try
             {
                 for (var index = 0; index < 49; index++)
@@ -19,6 +19,7 @@ namespace JS8_1010p
 
                 YYY = replacedText.Substring(0, 1);
                 replacedText = replacedText.Remove(0, 1);
+                Text_TX_GET();
 
                 for (var index = 0; index < 51; index++)
                 {

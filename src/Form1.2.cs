@@ -90,7 +90,7 @@ namespace JS8_1010p {
                 WRITER.WriteLine("UrCALL_0=" + this.UrCALL_0);
                 WRITER.WriteLine("UrCALL_1=" + this.UrCALL_1);
                 WRITER.WriteLine("UrCALL_2=" + this.UrCALL_2);
-                WRITER.WriteLine("UrcALL_3=" + this.UrCALL_3);
+                WRITER.WriteLine("UrCALL_3=" + this.UrCALL_3);
                 WRITER.WriteLine("UrCALL_4=" + this.UrCALL_4);
                 WRITER.WriteLine("UrCALL_5=" + this.UrCALL_5);
                 WRITER.WriteLine("UrCALL_6=" + this.UrCALL_6);
@@ -123,9 +123,9 @@ namespace JS8_1010p {
                 //Msg1
                 this.TX_Msg1_0 = this.TX_ComboBox1.Text;
                 // Items[0] to Items[9] assume the combo holds at least ten entries. If there are
-                // fewer, an exception stops the copying at the first missing index. Slots filled
-                // before that keep their new value, and the rest keep their old one. The empty
-                // catch hides this.
+                // fewer, an exception stops this list's copying at the first missing index. Slots
+                // filled before that keep their new value, and the rest keep their old one. Each
+                // list has its own try, so the lists after it are still copied.
                 this.TX_Msg1_1 = this.TX_ComboBox1.Items[0].ToString();
                 this.TX_Msg1_2 = this.TX_ComboBox1.Items[1].ToString();
                 this.TX_Msg1_3 = this.TX_ComboBox1.Items[2].ToString();
@@ -136,7 +136,10 @@ namespace JS8_1010p {
                 this.TX_Msg1_8 = this.TX_ComboBox1.Items[7].ToString();
                 this.TX_Msg1_9 = this.TX_ComboBox1.Items[8].ToString();
                 this.TX_Msg1_10 = this.TX_ComboBox1.Items[9].ToString();
-
+            }
+            catch(Exception ex) {
+            }
+            try {
                 //Msg2
                 this.TX_Msg2_0 = this.TX_ComboBox2.Text;
                 this.TX_Msg2_1 = this.TX_ComboBox2.Items[0].ToString();
@@ -149,7 +152,10 @@ namespace JS8_1010p {
                 this.TX_Msg2_8 = this.TX_ComboBox2.Items[7].ToString();
                 this.TX_Msg2_9 = this.TX_ComboBox2.Items[8].ToString();
                 this.TX_Msg2_10 = this.TX_ComboBox2.Items[9].ToString();
-
+            }
+            catch(Exception ex) {
+            }
+            try {
                 //Msg3
                 this.UrCALL_0 = this.TX_ComboBox3.Text;
                 this.UrCALL_1 = this.TX_ComboBox3.Items[0].ToString();

@@ -28,8 +28,8 @@ namespace JS8_1010p
             {
                 string text3;
                 int num = text.IndexOf(":");
-                // Without a colon the first pair is never sent, because the loop removes two
-                // characters before its first read.
+                // Without a colon the whole text is code pairs; the first is decoded here, because
+                // the loop removes two characters before its first read.
                 if (num == -1)
                 {
                     string text2 = TextBox1.Text;
@@ -39,6 +39,9 @@ namespace JS8_1010p
                     {
                         return;
                     }
+                    XXX = text3.Substring(0, 2);
+                    XXX = XXX.Trim();
+                    Text_RX_GET();
                 }
                 else
                 {

@@ -9,6 +9,11 @@ namespace JS8_1010p.Tests
 {
     public class ReceiveTests
     {
+        public ReceiveTests()
+        {
+            File.Delete(FormDriver.AllTxt);
+        }
+
         /// <summary>Appends one ALL.TXT line stamped now, in the stand-in's layout.</summary>
         private static void Log(string body)
         {
@@ -18,7 +23,6 @@ namespace JS8_1010p.Tests
         [Fact]
         public void Receive_NewLinesAreQueued_Marker1ReplacesTextBox1_0And2Append_TransmittingIsDropped()
         {
-            File.Delete(FormDriver.AllTxt);
             using (var driver = FormDriver.Start())
             {
                 driver.Get<TextBox>("JS8_TextBox1").Text = "JS8Call";
@@ -48,7 +52,6 @@ namespace JS8_1010p.Tests
         [Fact]
         public void Decode_CallAndKanaUntilEnd_Button5StopsDecoding_Button2ClearsText()
         {
-            File.Delete(FormDriver.AllTxt);
             using (var driver = FormDriver.Start())
             {
                 var decoding = driver.Get<Timer>("JS8RX_Timer3");
@@ -74,7 +77,6 @@ namespace JS8_1010p.Tests
             var bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
             var root = bin.Parent.Parent.Parent.Parent.FullName;
             var standIn = Path.Combine(root, "stubs", "JS8Call-improved", "bin", bin.Parent.Name, "net10.0", "JS8Call-improved");
-            File.Delete(FormDriver.AllTxt);
             using (var driver = FormDriver.Start())
             {
                 driver.Tick("Soft_Timer1");
