@@ -103,8 +103,12 @@ namespace JS8_1010p
                     int index = 0;
                     while (index <= num7)
                     {
-                        index += stream.Read(buffer, index, count - index);
-                        index++;
+                        int num8 = stream.Read(buffer, index, count - index);
+                        if (num8 == 0)
+                        {
+                            break;
+                        }
+                        index += num8;
                     }
                     int num9 = count - 1;
                     for (int i = num9; i >= 0; i += -1)
