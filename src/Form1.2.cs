@@ -315,8 +315,8 @@ namespace JS8_1010p {
 
                     // During seconds 00 to 02 the minute is stepped back by one. This lets lines
                     // stamped in the minute that just ended still be found. For example, 12:07:01
-                    // searches for "12:06", and minute 00 wraps to 59. In all other seconds the
-                    // current minute is used.
+                    // searches for "12:06", and minute 00 wraps to 59 of the hour before. In all
+                    // other seconds the current minute is used.
                     string TIM_HM = DateTime.UtcNow.ToString("mm");    // （ex）53     の場合
                     int INT_MU;
                     int INT_L;
@@ -363,9 +363,15 @@ namespace JS8_1010p {
                         else {
                         }
                     }
+                    // Minute 59 reached by the wrap belongs to the hour before (at midnight, to the
+                    // day before), so the searched date and hour are stepped back with it.
+                    string TIM_YMDH = this.TimYu + "-" + this.TimMu + "-" + this.TimDu + " " + this.TimHu;
+                    if(this.TimMmu == "00" && TIM_HM == "59") {
+                        TIM_YMDH = DateTime.UtcNow.AddHours(-1).ToString("yyyy-MM-dd HH");
+                    }
 
                     // 該当時刻の検索
-                    int JS8_TXT = this.Path_DB_JS8Call.LastIndexOf(this.TimYu + "-" + this.TimMu + "-" + this.TimDu + " " + this.TimHu + ":" + TIM_HM);
+                    int JS8_TXT = this.Path_DB_JS8Call.LastIndexOf(TIM_YMDH + ":" + TIM_HM);
 
                     // 該当時刻の行が無い場合の処理
                     if(JS8_TXT == -1) {
@@ -453,7 +459,11 @@ namespace JS8_1010p {
 
                     // 最初のALL.TXTに受信レポートが存在しているか確認
                     if(this.JS8Call_TextBox1.Text == "JS8Call_ON") {
-                        this.JS8Call_TextBox1.Text = "####";
+                        // The flag is reset only with the last queued line, so the next tick
+                        // takes the next line.
+                        if(LIS_CNT == 1) {
+                            this.JS8Call_TextBox1.Text = "####";
+                        }
                         this.JS8Call_RX_PIC_GET();
                     }
                 }

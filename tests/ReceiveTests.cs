@@ -46,6 +46,20 @@ namespace JS8_1010p.Tests
                     Assert.Empty(queue.Items);
                     Assert.Equal(step[1], driver.Text("TextBox1"));
                 }
+
+                // Two lines queued before JS8RX_Timer2 ticks: each tick takes the next one.
+                foreach (var body in new[] { "    1    JA1XYZ: A1", "    2    B2&&" })
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Log(body);
+                    driver.Tick("JS8RX_Timer1");
+                }
+                Assert.Equal(2, queue.Items.Count);
+                driver.Tick("JS8RX_Timer2");
+                driver.Tick("JS8RX_Timer2");
+                Assert.Empty(queue.Items);
+                Assert.Equal("JA1XYZ: A1B2&&", driver.Text("TextBox1"));
+                Assert.True(driver.Get<Timer>("JS8RX_Timer2").Enabled);
             }
         }
 
