@@ -13,8 +13,6 @@ namespace JS8_1010p {
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
 
-    using Objects = Microsoft.VisualBasic.CompilerServices.Conversions;
-
     public partial class Form1: Form {
 
         /// <summary>
@@ -35,8 +33,8 @@ namespace JS8_1010p {
                 WRITER.WriteLine("[Window_Position]");
                 // Each section is a [Name] header, then Key=value lines, then an [EOF] line. A
                 // reader of this file has to expect the same layout and the same key names.
-                WRITER.WriteLine("Left=" + Objects.ToString(this.Left));
-                WRITER.WriteLine("Top=" + Objects.ToString(this.Top));
+                WRITER.WriteLine("Left=" + Conversions.ToString(this.Left));
+                WRITER.WriteLine("Top=" + Conversions.ToString(this.Top));
                 WRITER.WriteLine("[EOF]");
 
                 // バージョン
@@ -110,7 +108,7 @@ namespace JS8_1010p {
                 Thread.Sleep(1000);
             }
             catch(Exception ex) {
-                DialogResult RetVal = MessageBox.Show("SAVE_ini_File()" + "   " + "\r\n" + "Error:" + ex.Message, "JS8_Save_cfg", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("SAVE_ini_File()" + "   " + "\r\n" + "Error:" + ex.Message, "JS8_Save_cfg", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
         private void Form1_FormClosed(object sender, FormClosedEventArgs e) {
@@ -179,7 +177,7 @@ namespace JS8_1010p {
                 this.Soft_Timer1.Enabled = false;
             }
             catch(Exception ex) {
-                DialogResult RetVal = MessageBox.Show("Form1_Timer _OFF_SET_Error !" + " " + "\r\n" + "Error:" + ex.Message, "JS8_Form1_SET6", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("Form1_Timer _OFF_SET_Error !" + " " + "\r\n" + "Error:" + ex.Message, "JS8_Form1_SET6", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 
             // The save has to happen before the process kill below, because nothing after the kill
@@ -252,12 +250,10 @@ namespace JS8_1010p {
 
             // 送信バッファサイズチェック
             try {
-                string WKS = this.TX_TextBox1.Text;
-                int WKL = WKS.Length;
                 // This is the space left out of 100 characters. Text of 37 characters gives 63.
                 // Text longer than 100 gives a negative number.
-                int RST = 100 - WKL;
-                this.TX_TextBox2.Text = Objects.ToString(RST);
+                int REST = 100 - this.TX_TextBox1.Text.Length;
+                this.TX_TextBox2.Text = Conversions.ToString(REST);
                 // "100" means the send box is empty. Any text at all enables Button1 and marks it
                 // yellow. Nothing on this path disables the button again.
                 if(this.TX_TextBox2.Text == "100") {
@@ -301,7 +297,7 @@ namespace JS8_1010p {
                     this.Path_DA_JS8Call = this.C_UserLocal + "\\JS8Call\\ALL.TXT";
                     // The result of Tail is trimmed so that leading and trailing blank lines do
                     // not shift the searches below.
-                    this.Path_DB_JS8Call = Tail(this.Path_DA_JS8Call, Convert.ToInt32("2000"), "Shift-JIS");
+                    this.Path_DB_JS8Call = Tail(this.Path_DA_JS8Call, 2000, "Shift-JIS");
                     this.Path_DB_JS8Call = Path_DB_JS8Call.Trim();
 
                     // UTC取得
@@ -320,8 +316,6 @@ namespace JS8_1010p {
                     string TIM_HM = DateTime.UtcNow.ToString("mm");    // （ex）53     の場合
                     int INT_MU;
                     int INT_L;
-                    int INT_P;
-                    int INT_T;
                     if(TimSu == "00") {
                         INT_MU = Conversions.ToInteger(this.TimMmu) - 1;
                         if(INT_MU == -1) {
@@ -343,8 +337,8 @@ namespace JS8_1010p {
                             INT_MU = 59;
                         }
                         TIM_HM = Conversions.ToString(INT_MU);
-                        INT_P = TIM_HM.Length;
-                        if(INT_P == 1) {
+                        INT_L = TIM_HM.Length;
+                        if(INT_L == 1) {
                             TIM_HM = "0" + TIM_HM;
                         }
                         else {
@@ -356,8 +350,8 @@ namespace JS8_1010p {
                             INT_MU = 59;
                         }
                         TIM_HM = Conversions.ToString(INT_MU);
-                        INT_T = TIM_HM.Length;
-                        if(INT_T == 1) {
+                        INT_L = TIM_HM.Length;
+                        if(INT_L == 1) {
                             TIM_HM = "0" + TIM_HM;
                         }
                         else {
@@ -371,10 +365,10 @@ namespace JS8_1010p {
                     }
 
                     // 該当時刻の検索
-                    int JS8_TXT = this.Path_DB_JS8Call.LastIndexOf(TIM_YMDH + ":" + TIM_HM);
+                    int TIM_IDX = this.Path_DB_JS8Call.LastIndexOf(TIM_YMDH + ":" + TIM_HM);
 
                     // 該当時刻の行が無い場合の処理
-                    if(JS8_TXT == -1) {
+                    if(TIM_IDX == -1) {
                         // Both stamps are set to the current write time, so the next tick does
                         // nothing until ALL.TXT is written again.
                         this.Path_TA_JS8Call = File.GetLastWriteTimeUtc(this.C_UserLocal + "\\JS8Call\\ALL.TXT");
@@ -390,20 +384,20 @@ namespace JS8_1010p {
                     }
 
                     // This search uses the two-digit year ("yy-MM-dd "), while the check above
-                    // uses the four-digit year. If there is no match, AAAA is -1 and Substring
+                    // uses the four-digit year. If there is no match, DATE_IDX is -1 and Substring
                     // throws. The outer catch then only re-arms the timer.
-                    int AAAA = this.Path_DB_JS8Call.LastIndexOf(this.TimYx + "-" + this.TimMu + "-" + this.TimDu + " ");
-                    string BBBB = Path_DB_JS8Call.Substring(AAAA, 16);
+                    int DATE_IDX = this.Path_DB_JS8Call.LastIndexOf(this.TimYx + "-" + this.TimMu + "-" + this.TimDu + " ");
+                    string LAST_STAMP = Path_DB_JS8Call.Substring(DATE_IDX, 16);
                     // The first 16 characters from the last date stamp are searched for again, and
                     // everything before their last occurrence is removed. This keeps only the
                     // newest block of lines.
-                    int MMMM = this.Path_DB_JS8Call.LastIndexOf(BBBB);
-                    string IIIII = this.Path_DB_JS8Call.Remove(0, MMMM);
+                    int STAMP_IDX = this.Path_DB_JS8Call.LastIndexOf(LAST_STAMP);
+                    string NEW_LINES = this.Path_DB_JS8Call.Remove(0, STAMP_IDX);
 
                     // The kept text is written to RX\JS8Call_TXT.txt and read back so that it can
                     // be split line by line. The RX folder has to exist beneath the program
                     // folder, or the write throws.
-                    File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\RX\\JS8Call_TXT.txt", IIIII, Encoding.GetEncoding("Shift_JIS"));
+                    File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\RX\\JS8Call_TXT.txt", NEW_LINES, Encoding.GetEncoding("Shift_JIS"));
 
                     StreamReader READER = null;
                     try {
@@ -493,11 +487,11 @@ namespace JS8_1010p {
             else {
                 try {
                     //JS8＿相手から自分宛受信処理１
-                    int BB_01 = JS8Call_RX_T.LastIndexOf("    1    ");
-                    if(BB_01 < 57) {
-                        if(BB_01 > 0) {
+                    int MARK_1 = JS8Call_RX_T.LastIndexOf("    1    ");
+                    if(MARK_1 < 57) {
+                        if(MARK_1 > 0) {
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_01 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_1 + 9);
 
                             // Markers 1 and 5 replace the text shown in TextBox1. Markers 0, 4, 2
                             // and 6 append to it.
@@ -527,11 +521,11 @@ namespace JS8_1010p {
                     }
 
                     //JS8＿相手から自分宛受信処理５
-                    int BB_05 = JS8Call_RX_T.LastIndexOf("    5    ");
-                    if(BB_05 < 57) {
-                        if(BB_05 > 0) {
+                    int MARK_5 = JS8Call_RX_T.LastIndexOf("    5    ");
+                    if(MARK_5 < 57) {
+                        if(MARK_5 > 0) {
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_05 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_5 + 9);
 
                             this.TextBox1.Text = this.JS8_RX;
                             this.ListBox3.Items.RemoveAt(0);
@@ -555,11 +549,11 @@ namespace JS8_1010p {
                     }
 
                     //JS8＿相手から自分宛受信処理０
-                    int BB_00 = JS8Call_RX_T.LastIndexOf("    0    ");
-                    if(BB_00 < 57) {
-                        if(BB_00 > 0) {
+                    int MARK_0 = JS8Call_RX_T.LastIndexOf("    0    ");
+                    if(MARK_0 < 57) {
+                        if(MARK_0 > 0) {
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_00 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_0 + 9);
 
                             this.TextBox1.Text = this.TextBox1.Text + this.JS8_RX;
                             this.ListBox3.Items.RemoveAt(0);
@@ -583,11 +577,11 @@ namespace JS8_1010p {
                     }
 
                     //JS8＿相手から自分宛受信処理４
-                    int BB_04 = JS8Call_RX_T.LastIndexOf("    4    ");
-                    if(BB_04 < 57) {
-                        if(BB_04 > 0) {
+                    int MARK_4 = JS8Call_RX_T.LastIndexOf("    4    ");
+                    if(MARK_4 < 57) {
+                        if(MARK_4 > 0) {
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_04 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_4 + 9);
 
                             this.TextBox1.Text = this.TextBox1.Text + this.JS8_RX;
                             this.ListBox3.Items.RemoveAt(0);
@@ -611,40 +605,40 @@ namespace JS8_1010p {
                     }
 
                     //JS8＿相手から自分宛受信処理２
-                    int BB_02 = JS8Call_RX_T.LastIndexOf("    2    ");
-                    if(BB_02 < 57) {
-                        if(BB_02 > 0) {
+                    int MARK_2 = JS8Call_RX_T.LastIndexOf("    2    ");
+                    if(MARK_2 < 57) {
+                        if(MARK_2 > 0) {
                             // Characters 20 and 21 of the line hold the signal report, and
                             // characters 22 to 26 hold the DT value. A line shorter than 27
                             // characters throws here, and the catch below handles it.
-                            string AA_1_L = JS8Call_RX_T.Substring(0, 22);             //JS8受信データ整理10
-                            string BB_1_L = AA_1_L.Remove(0, 20);
+                            string LINE_TO_SNR = JS8Call_RX_T.Substring(0, 22);             //JS8受信データ整理10
+                            string SNR = LINE_TO_SNR.Remove(0, 20);
                             // A value without a minus sign gets a "+" prefix. " -12" becomes
                             // "-12", and " 5" becomes "+5".
-                            bool bln = BB_1_L.Contains("-");
-                            BB_1_L = BB_1_L.Trim();
+                            bool SNR_MINUS = SNR.Contains("-");
+                            SNR = SNR.Trim();
 
-                            if(bln) {
-                                this.W_UrREP = BB_1_L;
+                            if(SNR_MINUS) {
+                                this.W_UrREP = SNR;
                             }
                             else {
-                                this.W_UrREP = "+" + BB_1_L;
+                                this.W_UrREP = "+" + SNR;
                             }
 
-                            string AA_2_L = JS8Call_RX_T.Substring(0, 27);              //JS8受信データ整理4
-                            string BB_2_L = AA_2_L.Remove(0, 22);
-                            bool bln2 = BB_2_L.Contains("-");
-                            BB_2_L = BB_2_L.Trim();
+                            string LINE_TO_DT = JS8Call_RX_T.Substring(0, 27);              //JS8受信データ整理4
+                            string DT = LINE_TO_DT.Remove(0, 22);
+                            bool DT_MINUS = DT.Contains("-");
+                            DT = DT.Trim();
 
-                            if(bln2) {
-                                this.W_DT = BB_2_L;
+                            if(DT_MINUS) {
+                                this.W_DT = DT;
                             }
                             else {
-                                this.W_DT = "+" + BB_2_L;
+                                this.W_DT = "+" + DT;
                             }
 
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_02 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_2 + 9);
 
                             this.TextBox1.Text = this.TextBox1.Text + this.JS8_RX;
                             this.ListBox3.Items.RemoveAt(0);
@@ -664,35 +658,35 @@ namespace JS8_1010p {
                     }
 
                     //JS8＿相手から自分宛受信処理６
-                    int BB_06 = JS8Call_RX_T.LastIndexOf("    6    ");
-                    if(BB_06 < 57) {
-                        if(BB_06 > 0) {
-                            string AA_1_L = JS8Call_RX_T.Substring(0, 22);             //JS8受信データ整理10
-                            string BB_1_L = AA_1_L.Remove(0, 20);
-                            bool bln = BB_1_L.Contains("-");
-                            BB_1_L = BB_1_L.Trim();
+                    int MARK_6 = JS8Call_RX_T.LastIndexOf("    6    ");
+                    if(MARK_6 < 57) {
+                        if(MARK_6 > 0) {
+                            string LINE_TO_SNR = JS8Call_RX_T.Substring(0, 22);             //JS8受信データ整理10
+                            string SNR = LINE_TO_SNR.Remove(0, 20);
+                            bool SNR_MINUS = SNR.Contains("-");
+                            SNR = SNR.Trim();
 
-                            if(bln) {
-                                this.W_UrREP = BB_1_L;
+                            if(SNR_MINUS) {
+                                this.W_UrREP = SNR;
                             }
                             else {
-                                this.W_UrREP = "+" + BB_1_L;
+                                this.W_UrREP = "+" + SNR;
                             }
 
-                            string AA_2_L = JS8Call_RX_T.Substring(0, 27);              //JS8受信データ整理4
-                            string BB_2_L = AA_2_L.Remove(0, 22);
-                            bool bln2 = BB_2_L.Contains("-");
-                            BB_2_L = BB_2_L.Trim();
+                            string LINE_TO_DT = JS8Call_RX_T.Substring(0, 27);              //JS8受信データ整理4
+                            string DT = LINE_TO_DT.Remove(0, 22);
+                            bool DT_MINUS = DT.Contains("-");
+                            DT = DT.Trim();
 
-                            if(bln2) {
-                                this.W_DT = BB_2_L;
+                            if(DT_MINUS) {
+                                this.W_DT = DT;
                             }
                             else {
-                                this.W_DT = "+" + BB_2_L;
+                                this.W_DT = "+" + DT;
                             }
 
                             this.JS8_RX = "";
-                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, BB_06 + 9);
+                            this.JS8_RX = this.JS8Call_RX_T.Remove(0, MARK_6 + 9);
 
                             this.TextBox1.Text = this.TextBox1.Text + this.JS8_RX;
                             this.ListBox3.Items.RemoveAt(0);
