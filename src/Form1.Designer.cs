@@ -74,67 +74,65 @@ namespace JS8_1010p
 
         public static string Tail(string path, int lines = 1, string encoding = "UTF-8")
         {
-            int num3;
-            int num4;
-            int num5 = 0;
+            int readLength;
+            int lineStart;
+            int lineCount = 0;
             int size = 0x20;
-            byte[] buffer = new byte[(size - 1) + 1];
-            bool flag = true;
-            bool flag2 = false;
-            int num = 0;
+            byte[] buffer = new byte[size];
+            bool firstBlock = true;
+            bool found = false;
+            int block = 0;
             FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             try
             {
                 while (true)
                 {
-                    num3 = checked(Math.Min((int)stream.Length, (num + 1) * size));
-                    num4 = 0;
-                    if (stream.Length <= (num * size))
+                    readLength = checked(Math.Min((int)stream.Length, (block + 1) * size));
+                    lineStart = 0;
+                    if (stream.Length <= (block * size))
                     {
-                        if ((num5 <= 0) && (stream.Length <= 0))
+                        if ((lineCount <= 0) && (stream.Length <= 0))
                         {
                             throw new ArgumentOutOfRangeException("NOT FOUND DATA");
                         }
                         break;
                     }
-                    stream.Seek((long)-num3, SeekOrigin.End);
-                    int count = num3 - (size * num);
-                    int num7 = count - 1;
+                    stream.Seek(-readLength, SeekOrigin.End);
+                    int count = readLength - (size * block);
                     int index = 0;
-                    while (index <= num7)
+                    while (index < count)
                     {
-                        int num8 = stream.Read(buffer, index, count - index);
-                        if (num8 == 0)
+                        int read = stream.Read(buffer, index, count - index);
+                        if (read == 0)
                         {
                             break;
                         }
-                        index += num8;
+                        index += read;
                     }
-                    int num9 = count - 1;
-                    for (int i = num9; i >= 0; i += -1)
+                    for (int i = count - 1; i >= 0; i--)
                     {
                         if (buffer[i] == 10)
                         {
-                            if (!(flag && (i == (count - 1))))
+                            if (!(firstBlock && (i == (count - 1))))
                             {
-                                num5++;
-                                if (num5 == lines)
+                                lineCount++;
+                                if (lineCount == lines)
                                 {
-                                    num4 = i + 1;
-                                    flag2 = true;
+                                    lineStart = i + 1;
+                                    found = true;
                                     break;
                                 }
                             }
                         }
                     }
-                    flag = false;
-                    if (flag2)
+                    firstBlock = false;
+                    if (found)
                     {
                         break;
                     }
-                    num++;
+                    block++;
                 }
-                stream.Seek((long)(-num3 + num4), SeekOrigin.End);
+                stream.Seek(-readLength + lineStart, SeekOrigin.End);
                 using (StreamReader reader = new StreamReader(stream))
                 {
                     return reader.ReadToEnd();
