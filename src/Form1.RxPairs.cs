@@ -23,55 +23,49 @@ namespace JS8_1010p
             {
                 return;
             }
-            string text = TextBox1.Text;
-            checked
+            string received = TextBox1.Text;
+            string pairs;
+            int colon = received.IndexOf(":");
+            // Without a colon the whole text is code pairs; the first is decoded here, because
+            // the loop removes two characters before its first read.
+            if (colon == -1)
             {
-                string text3;
-                int num = text.IndexOf(":");
-                // Without a colon the whole text is code pairs; the first is decoded here, because
-                // the loop removes two characters before its first read.
-                if (num == -1)
+                pairs = received;
+                pairs = pairs.Trim();
+                if (pairs.Length <= 1)
                 {
-                    string text2 = TextBox1.Text;
-                    text3 = text2;
-                    text3 = text3.Trim();
-                    if (text3.Length <= 1)
-                    {
-                        return;
-                    }
-                    XXX = text3.Substring(0, 2);
-                    XXX = XXX.Trim();
-                    Text_RX_GET();
+                    return;
                 }
-                else
+                XXX = pairs.Substring(0, 2);
+                XXX = XXX.Trim();
+                Text_RX_GET();
+            }
+            else
+            {
+                UrCALL_TextBox1.Text = received.Substring(0, colon).Trim();
+                // Drops the callsign and the colon itself, so "AB1CD: HELLO" leaves "HELLO".
+                pairs = received.Remove(0, colon + 1);
+                pairs = pairs.Trim();
+                if (pairs.Length <= 1)
                 {
-                    string value = text.Substring(0, num);
-                    UrCALL_TextBox1.Text = value.Trim();
-                    // Drops the callsign and the colon itself, so "AB1CD: HELLO" leaves "HELLO".
-                    text3 = text.Remove(0, num + 1);
-                    text3 = text3.Trim();
-                    int length = text3.Length;
-                    if (length <= 1)
-                    {
-                        return;
-                    }
-                    XXX = text3.Substring(0, 2);
-                    XXX = XXX.Trim();
-                    Text_RX_GET();
+                    return;
                 }
-                // Trimming after each removal means whitespace between pairs is skipped, not sent.
-                for (int step = 0; step < 99; step++)
+                XXX = pairs.Substring(0, 2);
+                XXX = XXX.Trim();
+                Text_RX_GET();
+            }
+            // Trimming after each removal means whitespace between pairs is skipped, not sent.
+            for (int step = 0; step < 99; step++)
+            {
+                pairs = pairs.Remove(0, 2);
+                pairs = pairs.Trim();
+                if (pairs.Length <= 1)
                 {
-                    text3 = text3.Remove(0, 2);
-                    text3 = text3.Trim();
-                    if (text3.Length <= 1)
-                    {
-                        return;
-                    }
-                    XXX = text3.Substring(0, 2);
-                    XXX = XXX.Trim();
-                    Text_RX_GET();
+                    return;
                 }
+                XXX = pairs.Substring(0, 2);
+                XXX = XXX.Trim();
+                Text_RX_GET();
             }
         }
     }
