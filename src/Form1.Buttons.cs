@@ -29,7 +29,7 @@ namespace JS8_1010p
 				Process[] processesByName = Process.GetProcessesByName("js8call-improved");
 				if (0 < processesByName.Length)
 				{
-					Interaction.AppActivate((string)JS8_ComboBox1.Text);
+					Interaction.AppActivate(JS8_ComboBox1.Text);
 					SendKeys.Send("%oaa");
 					// Blocks the UI thread for one second so the first key sequence is handled
 					// before the message is typed.
@@ -40,16 +40,15 @@ namespace JS8_1010p
 			{
 				// Errors here are swallowed, so the message step below is still attempted.
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			try
 			{
-				string keys = Conversions.ToString(TextBox5.Text.ToString());
+				string keys = TextBox5.Text;
 				Process[] processesByName2 = Process.GetProcessesByName("js8call-improved");
 				if (0 < processesByName2.Length)
 				{
-					Interaction.AppActivate((string)JS8_ComboBox1.Text);
+					Interaction.AppActivate(JS8_ComboBox1.Text);
 					SendKeys.Send("^%m");
 					// SendKeys reads + ^ % ~ ( ) { } as control codes, and TextBox5's text is
 					// passed unescaped.
@@ -57,13 +56,12 @@ namespace JS8_1010p
 					SendKeys.Send("{ENTER}");
 				}
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Exception ex4 = ex3;
+				ProjectData.SetProjectError(ex);
 				// On failure Button1 comes back at once instead of after the 20 s timer.
 				Button1.Enabled = true;
-				MessageBox.Show("JS8TX_Timer1Error:" + ex4.Message);
+				MessageBox.Show("JS8TX_Timer1Error:" + ex.Message);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -113,18 +111,18 @@ namespace JS8_1010p
 		{
 			// Trim runs after the suffix is appended, so only leading blanks of the call sign are
 			// removed.
-			string text = (Conversions.ToString(UrCALL_TextBox1.Text) + "\u3055\u3093").Trim();
-			TX_ComboBox3.Items.Insert(0, (object)text);
+			string text = (UrCALL_TextBox1.Text + "\u3055\u3093").Trim();
+			TX_ComboBox3.Items.Insert(0, text);
 			TX_ComboBox3.Text = text;
 			TX_ComboBox3.Refresh();
 		}
 
 		private void TXS_Button1_MouseClick(object sender, MouseEventArgs e)
 		{
-			int num = -1;
+			int index = -1;
 			// FindStringExact ignores case, and a start index of -1 searches the whole list.
-			num = TX_ComboBox1.FindStringExact(TX_ComboBox1.Text, num);
-			if (num != -1)
+			index = TX_ComboBox1.FindStringExact(TX_ComboBox1.Text, index);
+			if (index != -1)
 			{
 				MessageBox.Show("\u3059\u3067\u306b\u767b\u9332\u3055\u308c\u3066\u3044\u307e\u3059");
 				// A duplicate is not inserted; the edit text is cleared instead.
@@ -133,7 +131,7 @@ namespace JS8_1010p
 			}
 			if (MessageBox.Show("\u8ffd\u52a0\u767b\u9332\u3057\u307e\u3059\u304b?", "\u8ffd\u52a0\u767b\u9332", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				TX_ComboBox1.Items.Insert(0, (object)TX_ComboBox1.Text);
+				TX_ComboBox1.Items.Insert(0, TX_ComboBox1.Text);
 				int count = TX_ComboBox1.Items.Count;
 				// Newest entries go to index 0, so the list keeps 10 and drops the oldest (the
 				// 11th).
@@ -146,9 +144,9 @@ namespace JS8_1010p
 
 		private void TXS_Button2_MouseClick(object sender, MouseEventArgs e)
 		{
-			int num = -1;
-			num = TX_ComboBox2.FindStringExact(TX_ComboBox2.Text, num);
-			if (num != -1)
+			int index = -1;
+			index = TX_ComboBox2.FindStringExact(TX_ComboBox2.Text, index);
+			if (index != -1)
 			{
 				MessageBox.Show("\u3059\u3067\u306b\u767b\u9332\u3055\u308c\u3066\u3044\u307e\u3059");
 				TX_ComboBox2.Text = "";
@@ -156,7 +154,7 @@ namespace JS8_1010p
 			}
 			if (MessageBox.Show("\u8ffd\u52a0\u767b\u9332\u3057\u307e\u3059\u304b?", "\u8ffd\u52a0\u767b\u9332", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				TX_ComboBox2.Items.Insert(0, (object)TX_ComboBox2.Text);
+				TX_ComboBox2.Items.Insert(0, TX_ComboBox2.Text);
 				int count = TX_ComboBox2.Items.Count;
 				if (count > 10)
 				{
@@ -167,15 +165,13 @@ namespace JS8_1010p
 
 		private void TXX_Button1_MouseClick(object sender, EventArgs e)
 		{
-			string value = TX_ComboBox1.Text;
 			// Removes only the first matching item; text with no match changes nothing.
-			TX_ComboBox1.Items.Remove((object)value);
+			TX_ComboBox1.Items.Remove(TX_ComboBox1.Text);
 		}
 
 		private void TXX_Button2_MouseClick(object sender, EventArgs e)
 		{
-			string value = TX_ComboBox2.Text;
-			TX_ComboBox2.Items.Remove((object)value);
+			TX_ComboBox2.Items.Remove(TX_ComboBox2.Text);
 		}
 
 		private void Button4_MouseClick(object sender, EventArgs e)
