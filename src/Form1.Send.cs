@@ -31,7 +31,6 @@ namespace JS8_1010p
             catch (System.Exception exception)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
-                System.Exception ex = exception;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }

@@ -61,7 +61,7 @@ namespace JS8_1010p
                 if ((L_WindowHeight < Top))
                     Top = 90;
             }
-            catch (Exception ex) when (ex is Exception exAll)
+            catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
@@ -239,18 +239,18 @@ namespace JS8_1010p
         private void LOAD_ini_File()
         {
             string LastFileName;
-            { StreamReader withBlock = null; var L_Line_Output = default(string); var L_Words = new string[257]; string L_Delimiter = "="; try
+            { StreamReader reader = null; var L_Line_Output = default(string); var L_Words = new string[257]; string L_Delimiter = "="; try
                 {
                     LastFileName = "JS8_1010p_VerXXxxxxxx.cfg";
                     // The file is always read from the executable's folder, not from the working
                     // directory.
                     string L_Reading_FN = Application.StartupPath + "\\JS8_1010p.cfg";
-                    withBlock = new StreamReader(L_Reading_FN);
+                    reader = new StreamReader(L_Reading_FN);
 
                     // 1行ずつ読む
-                    while (withBlock.Peek() > -1)
+                    while (reader.Peek() > -1)
                     {
-                        L_Line_Output = withBlock.ReadLine();
+                        L_Line_Output = reader.ReadLine();
                         // Section headers that start with "[" are skipped. Every other line must
                         // be "key=value"; keys that match no case, and empty lines, fall through
                         // the switch and are ignored.
@@ -506,13 +506,12 @@ namespace JS8_1010p
                     } // [ and ] は読み飛ばしして以下、文字列分離
                     // The reader must be closed before the move below, because an open handle on
                     // the config file would make File.Move fail.
-                    withBlock.Dispose(); withBlock.Close();
+                    reader.Dispose(); reader.Close();
 
                     // JS8_1010p.cfg の旧ファイルを固有名で backup する
                     // 以下、ver が異なる時に、移し替え    
                     if (Operators.CompareString(Text, LastVer, false) != 0)
                     {
-                        DialogResult cnfrm;
                         string L_VER = Text;
                         if (Operators.CompareString(L_VER, Text, false) == 0)
                         {
@@ -523,7 +522,7 @@ namespace JS8_1010p
                             LastFileName = "JS8_1010p_VerXXxxxxxx.cfg";
                         }
 
-                        cnfrm = MessageBox.Show(" JS8_1010.cfg ファイル を 新しいファイルにに変換して" + Constants.vbCrLf + "古いファイルは " + LastFileName + " に変更します。", "JS8_LOAD_cfg_File", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(" JS8_1010.cfg ファイル を 新しいファイルにに変換して" + Constants.vbCrLf + "古いファイルは " + LastFileName + " に変更します。", "JS8_LOAD_cfg_File", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         // LastVer has to be updated before SAVE_ini_File runs, so that the newly
                         // written file records the current version and the next start does not
                         // back up again.
@@ -539,7 +538,7 @@ namespace JS8_1010p
                         SAVE_ini_File();
                     }
                 }
-                catch (Exception ex) when (ex is Exception exAll)
+                catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
                     // The Visual Basic runtime maps a missing file to error 53, so only an absent
@@ -548,7 +547,7 @@ namespace JS8_1010p
                     // effect.
                     if (Information.Err().Number == 53)
                     {
-                        DialogResult cnfrm = MessageBox.Show("JS8_1010p.cfg の設定ファイルが確認できません。 " + Constants.vbCrLf + "JS8_1010p.cfg ファイルを新規で作成します。　", "JS8_LOAD_cfg_File_2", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show("JS8_1010p.cfg の設定ファイルが確認できません。 " + Constants.vbCrLf + "JS8_1010p.cfg ファイルを新規で作成します。　", "JS8_LOAD_cfg_File_2", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         SAVE_ini_File();
                     }
                     ProjectData.ClearProjectError();
@@ -557,8 +556,8 @@ namespace JS8_1010p
                 {
                     // The reader can still be open here when an exception was thrown partway
                     // through reading, so the finally block closes it.
-                    if (withBlock is object)
-                        withBlock.Close();
+                    if (reader is object)
+                        reader.Close();
                 } }
         }
     }
