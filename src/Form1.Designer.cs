@@ -512,7 +512,7 @@ namespace JS8_1010p
             this.TXX_Button1.MouseClick += new MouseEventHandler(this.TXX_Button1_MouseClick);
             this.TXX_Button2.MouseClick += new MouseEventHandler(this.TXX_Button2_MouseClick);
             this.Timer1.Tick += new EventHandler(this.Timer1_Tick);
-            this.Soft_Timer1.Tick += new EventHandler(this.Soft_Timer1_Tick_1);
+            this.Soft_Timer1.Tick += new EventHandler(this.Soft_Timer1_Tick);
             this.JS8RX_Timer1.Tick += new EventHandler(this.JS8RX_Timer1_Tick);
             this.JS8RX_Timer2.Tick += new EventHandler(this.JS8RX_Timer2_Tick);
             this.JS8RX_Timer3.Tick += new EventHandler(this.JS8RX_Timer3_Tick);

@@ -1,5 +1,3 @@
-#pragma warning disable CS0108, CS0114
-
 namespace JS8_1010p {
     using System;
     using System.Diagnostics;
@@ -228,7 +226,7 @@ namespace JS8_1010p {
         /// </summary>
         /// <remarks>
         /// </remarks>
-        private void Soft_Timer1_Tick_1(object sender, EventArgs e) {
+        private void Soft_Timer1_Tick(object sender, EventArgs e) {
             //起動ソフト確認
             try {
                 foreach(Process p in System.Diagnostics.Process.GetProcesses()) {
@@ -313,7 +311,7 @@ namespace JS8_1010p {
                     // stamped in the minute that just ended still be found. For example, 12:07:01
                     // searches for "12:06", and minute 00 wraps to 59 of the hour before. In all
                     // other seconds the current minute is used.
-                    string TIM_HM = DateTime.UtcNow.ToString("mm");    // （ex）53     の場合
+                    string TIM_MIN = DateTime.UtcNow.ToString("mm");    // （ex）53     の場合
                     int INT_MU;
                     int INT_L;
                     if(TimSu == "00") {
@@ -323,10 +321,10 @@ namespace JS8_1010p {
                         }
                         // Conversions.ToString drops the leading zero, so it is added back to keep
                         // two digits. The value 6 becomes "06".
-                        TIM_HM = Conversions.ToString(INT_MU);
-                        INT_L = TIM_HM.Length;
+                        TIM_MIN = Conversions.ToString(INT_MU);
+                        INT_L = TIM_MIN.Length;
                         if(INT_L == 1) {
-                            TIM_HM = "0" + TIM_HM;
+                            TIM_MIN = "0" + TIM_MIN;
                         }
                         else {
                         }
@@ -336,10 +334,10 @@ namespace JS8_1010p {
                         if(INT_MU == -1) {
                             INT_MU = 59;
                         }
-                        TIM_HM = Conversions.ToString(INT_MU);
-                        INT_L = TIM_HM.Length;
+                        TIM_MIN = Conversions.ToString(INT_MU);
+                        INT_L = TIM_MIN.Length;
                         if(INT_L == 1) {
-                            TIM_HM = "0" + TIM_HM;
+                            TIM_MIN = "0" + TIM_MIN;
                         }
                         else {
                         }
@@ -349,10 +347,10 @@ namespace JS8_1010p {
                         if(INT_MU == -1) {
                             INT_MU = 59;
                         }
-                        TIM_HM = Conversions.ToString(INT_MU);
-                        INT_L = TIM_HM.Length;
+                        TIM_MIN = Conversions.ToString(INT_MU);
+                        INT_L = TIM_MIN.Length;
                         if(INT_L == 1) {
-                            TIM_HM = "0" + TIM_HM;
+                            TIM_MIN = "0" + TIM_MIN;
                         }
                         else {
                         }
@@ -360,12 +358,12 @@ namespace JS8_1010p {
                     // Minute 59 reached by the wrap belongs to the hour before (at midnight, to the
                     // day before), so the searched date and hour are stepped back with it.
                     string TIM_YMDH = this.TimYu + "-" + this.TimMu + "-" + this.TimDu + " " + this.TimHu;
-                    if(this.TimMmu == "00" && TIM_HM == "59") {
+                    if(this.TimMmu == "00" && TIM_MIN == "59") {
                         TIM_YMDH = DateTime.UtcNow.AddHours(-1).ToString("yyyy-MM-dd HH");
                     }
 
                     // 該当時刻の検索
-                    int TIM_IDX = this.Path_DB_JS8Call.LastIndexOf(TIM_YMDH + ":" + TIM_HM);
+                    int TIM_IDX = this.Path_DB_JS8Call.LastIndexOf(TIM_YMDH + ":" + TIM_MIN);
 
                     // 該当時刻の行が無い場合の処理
                     if(TIM_IDX == -1) {
