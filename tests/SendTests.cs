@@ -105,7 +105,7 @@ namespace JS8_1010p.Tests
         }
 
         [Fact]
-        public void Slips_ThirdCallerSurvivesRestart_NoColonDecodesFirstPair_ShortList1StillSavesList2()
+        public void Restart_KeepsThirdCaller_ShortList1StillSavesList2_NoColonDecodesFirstPair()
         {
             using (var driver = FormDriver.Start())
             {
